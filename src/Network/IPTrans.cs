@@ -56,17 +56,9 @@ namespace SOLRINIX.Network
         /// </summary>
         public static int GetFirstAvailablePort(int port)
         {
-            for (; ; port++)
-            {
-                try
-                {
-                    new UdpClient(port).Close();
-                    return port;
-                }
-                catch (SocketException)
-                {
-                }
-            }
+            IPEndPoint[] used = IPGlobalProperties.GetIPGlobalProperties().GetActiveUdpListeners();
+            while (Array.Exists(used, endPoint => endPoint.Port == port)) port++;
+            return port;
         }
     }
 }

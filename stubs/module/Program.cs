@@ -49,7 +49,6 @@ static class StandInModule
             lock (MacU) reply = answer(request);
             if (reply == null) continue;
             udp.Send(reply, reply.Length, remote);
-            Console.WriteLine("answered " + remote);
         }
     }
 
