@@ -39,6 +39,8 @@ namespace SOLRINIX.NetConfig
             page.OK += Page_OK;
             page.Cancel += Page_Cancel;
             Controls.Add(page);
+            // The control that had the keyboard went with the old page; keys reach the window
+            // again only through a control that has it.
             page.Focus();
             page.ChangeLanguage();
             Text = page.Text;

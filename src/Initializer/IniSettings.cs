@@ -12,7 +12,7 @@ namespace SOLRINIX.Initializer
     /// </summary>
     public static class IniSettings
     {
-        public static string FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetConfig.ini");
+        public static readonly string FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetConfig.ini");
         static readonly string[] languageNames = { "ENG", "CHS", "CHT" };
 
         static Dictionary<string, string> ReadSettings()

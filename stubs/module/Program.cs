@@ -45,8 +45,7 @@ static class StandInModule
         {
             IPEndPoint remote = null;
             byte[] request = udp.Receive(ref remote);
-            byte[] reply;
-            lock (MacU) reply = answer(request);
+            byte[] reply = answer(request);
             if (reply == null) continue;
             udp.Send(reply, reply.Length, remote);
         }
