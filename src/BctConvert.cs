@@ -65,7 +65,7 @@ namespace SOLRINIX.NetConfig
             return (byte)sum;
         }
 
-        public static byte[] SubBytes(byte[] bytes, int offset, int count)
+        static byte[] SubBytes(byte[] bytes, int offset, int count)
         {
             byte[] part = new byte[count];
             Array.Copy(bytes, offset, part, 0, count);
