@@ -92,11 +92,13 @@ public class RuleTests
             listener.Close();
             Assert.False(listener.IsActive);
             Assert.All(received, e => Assert.Equal(UdpStatus.Recived, e.Status));
+            // The socket's callbacks may overlap, so the kinds are compared in any order.
             BctParam[] read = received.Select(e => (BctParam)e.Param).ToArray();
-            Assert.Equal(new[] { "W", "U", "A", "C", null, null, null, null }, read.Select(p => p == null ? null : p.TypeString));
-            Assert.All(read.Take(4), p => Assert.Equal(new[] { "1.2.3.4", "ACCF23000001", "M" }, new[] { p.IP, p.MAC, p.DEV }));
-            Assert.All(read.Take(4), p => Assert.Equal("127.0.0.1:" + port, p.LocalIPE.ToString()));
-            Assert.All(read.Take(4), p => Assert.Equal(sender.Client.LocalEndPoint, p.RemoteIPE));
+            Assert.Equal(new[] { null, null, null, null, "A", "C", "U", "W" }, read.Select(p => p == null ? null : p.TypeString).OrderBy(t => t, StringComparer.Ordinal));
+            read = read.Where(p => p != null).ToArray();
+            Assert.All(read, p => Assert.Equal(new[] { "1.2.3.4", "ACCF23000001", "M" }, new[] { p.IP, p.MAC, p.DEV }));
+            Assert.All(read, p => Assert.Equal("127.0.0.1:" + port, p.LocalIPE.ToString()));
+            Assert.All(read, p => Assert.Equal(sender.Client.LocalEndPoint, p.RemoteIPE));
         }
     }
 
