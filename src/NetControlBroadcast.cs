@@ -305,7 +305,6 @@ namespace SOLRINIX.NetConfig
         private void listView_Dev_DoubleClick(object sender, EventArgs e)
         {
             listView_Dev_Click(sender, e);
-            this.ItemsSelected(this, new InfoEventArgs(bctParam));
             // Opening the device only goes ahead when the click found a selection, which is what
             // enables btnDeal.
             if (btnDeal.Enabled) btnDeal_Click(sender, e);

@@ -262,15 +262,18 @@ namespace SOLRINIX.NetConfig
         /// <summary>
         /// 显示界面参数（serial)
         /// </summary>
-        public void ShowNDevParam(NetDevParamUData para)
+        public bool ShowNDevParam(NetDevParamUData para)
         {
-            // A value outside a combo's range makes SelectedIndex throw. The catch stops at the
-            // first such field, so the fields after it keep their old text.
+            // A value outside a combo's range makes SelectedIndex throw, and a baud rate the list
+            // lacks leaves the old one selected. Either stops at that field, so the fields after it
+            // keep their old text, and false tells the caller that the read is not shown.
             try
             {
                 // The four bytes are least significant first. For example, 115200 is stored as
                 // [0x00, 0xC2, 0x01, 0x00]: 0x01*65536 + 0xC2*256 = 65536 + 49664 = 115200.
-                cmbBaudRate.Text = ((para.Baudrate[3] * 65536 * 256) + para.Baudrate[2] * 65536 + para.Baudrate[1] * 256 + para.Baudrate[0]).ToString();
+                string baudRate = ((para.Baudrate[3] * 65536 * 256) + para.Baudrate[2] * 65536 + para.Baudrate[1] * 256 + para.Baudrate[0]).ToString();
+                cmbBaudRate.Text = baudRate;
+                if (cmbBaudRate.Text != baudRate) return false;
                 // The device stores the real data width, 5 to 8, and the combo lists 5 to 8 from
                 // index 0, hence the offset of 5.
                 cmbData.SelectedIndex = para.DataSize - 5;
@@ -285,8 +288,9 @@ namespace SOLRINIX.NetConfig
                 // they don't end up in the text box.
                 txtRemoteIP.Text = Encoding.Default.GetString(para.TelnetURL).Replace("\0", "");
                 cmbServType.SelectedIndex = para.WorkMode;
+                return true;
             }
-            catch { }
+            catch { return false; }
         }
 
         /// <summary>
@@ -331,18 +335,18 @@ namespace SOLRINIX.NetConfig
             tempByte0 = Encoding.Default.GetBytes("AD-NU");
             if (parambase.ModName == null) parambase.ModName = new byte[6];
             Array.Clear(parambase.ModName, 0, parambase.ModName.Length);
-            // CopyTo needs the encoded bytes to fit the existing array. The user name and password
-            // boxes limit input to 6 characters to match the 6-byte buffers.
+            // The user name and password boxes limit input to 6 characters, which can encode to
+            // more bytes than the 6-byte buffers hold; only the bytes that fit are copied.
             tempByte0.CopyTo(parambase.ModName, 0);
             parambase.HttpServerPort = BctConvert.PortToBytes(txtHttpPort.Text.Trim(), true);
             tempByte1 = Encoding.Default.GetBytes(txtUserName.Text);
             if (parambase.Username == null) parambase.Username = new byte[6];
             Array.Clear(parambase.Username, 0, parambase.Username.Length);
-            tempByte1.CopyTo(parambase.Username, 0);
+            Array.Copy(tempByte1, parambase.Username, Math.Min(tempByte1.Length, parambase.Username.Length));
             tempByte2 = Encoding.Default.GetBytes(txtPassword.Text);
             if (parambase.Password == null) parambase.Password = new byte[6];
             Array.Clear(parambase.Password, 0, parambase.Password.Length);
-            tempByte2.CopyTo(parambase.Password, 0);
+            Array.Copy(tempByte2, parambase.Password, Math.Min(tempByte2.Length, parambase.Password.Length));
 
             if (paramdata.Baudrate == null)
             {
@@ -369,7 +373,7 @@ namespace SOLRINIX.NetConfig
             tempData1 = Encoding.Default.GetBytes(txtRemoteIP.Text.Trim());
             if (paramdata.TelnetURL == null) paramdata.TelnetURL = new byte[30];
             Array.Clear(paramdata.TelnetURL, 0, paramdata.TelnetURL.Length);
-            tempData1.CopyTo(paramdata.TelnetURL, 0);
+            Array.Copy(tempData1, paramdata.TelnetURL, Math.Min(tempData1.Length, paramdata.TelnetURL.Length));
             paramdata.WorkMode = (byte)(cmbServType.SelectedIndex);
         }
 
@@ -432,7 +436,11 @@ namespace SOLRINIX.NetConfig
             // The base block is shown before the serial block. The serial block's work mode sets
             // the server type, which toggles the remote panel.
             ShowNDevParam(netTran.ParamUBase);
-            ShowNDevParam(netTran.ParamUData);
+            if (!ShowNDevParam(netTran.ParamUData))
+            {
+                System.Windows.Forms.MessageBox.Show("Get data Parameters Error!", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             btnSetInfo.Enabled = true;
             btnDefInfo.Enabled = true;

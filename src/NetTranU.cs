@@ -57,8 +57,8 @@ namespace SOLRINIX.NetConfig
 
         static byte[] Account(string text)
         {
-            byte[] bytes = new byte[6];
-            Encoding.Default.GetBytes(text).CopyTo(bytes, 0);
+            byte[] bytes = new byte[6], textBytes = Encoding.Default.GetBytes(text);
+            Array.Copy(textBytes, bytes, Math.Min(textBytes.Length, bytes.Length));
             return bytes;
         }
 
